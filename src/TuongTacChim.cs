@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class TuongTacChim : MonoBehaviour {
+	private GameObject obj ;
+	public float LucNhay;
+	public GameObject gamecontroller;
+	public AudioClip FlyClip;
+	public AudioClip GamOverClip;
+	private AudioSource audiosourse;
+	// Use this for initialization
+	void Start () {
+		 obj = this.gameObject;
+		audiosourse = obj.GetComponent<AudioSource> ();
+		audiosourse.clip = FlyClip;
+	}
+	// Update is called once per frame
+	void Update () {
+		// GetMouseButton holds true every frame, so holding adds force and restarts the sound each
+		// frame.
+		if (Input.GetMouseButton (0)||Input.GetKey(KeyCode.Space)){
+			audiosourse.Play ();
+			obj.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,LucNhay));
+		}
+	}
+	void OnCollisionEnter2D(Collision2D other){
+
+		// Anything not tagged "ALO" ends the round, including ground and arrows.
+		if (!other.gameObject.tag.Equals("ALO")) {
+			EndGame ();
+		}
+	}
+	void EndGame(){
+		audiosourse.clip = GamOverClip;
+		audiosourse.Play ();
+		gamecontroller.GetComponent<GameConTroller> ().Endgame ();
+	}
+}
