@@ -48,10 +48,7 @@ public static class Engine {
 			controller.Diem = point.gameObject;
 			controller.Panel = Add ("Panel");
 			controller.txtPointEnd = Add ("txtPointEnd").AddComponent<Text> ();
-			var restart = Add ("btnRestart");
-			controller.btnRestart = restart.AddComponent<Button> ();
-			restart.AddComponent<ClickRestart> ().Controll = controller.gameObject;
-			controller.btnExitGame = Add ("btnExitGame").AddComponent<Button> ();
+			Add ("btnRestart").AddComponent<ClickRestart> ().Controll = controller.gameObject;
 			var bird = Add ("Bird");
 			bird.AddComponent<Rigidbody2D> ();
 			bird.AddComponent<AudioSource> ();
@@ -66,6 +63,7 @@ public static class Engine {
 
 	// A scene asked for in a frame loads after it.
 	public static void Frame (params KeyCode[] held) {
+		Input.was = Input.held;
 		Input.held = held;
 		foreach (var o in scene.ToArray ()) o.SendMessage ("Update");
 		if (SceneManager.requested >= 0) Load (SceneManager.requested);

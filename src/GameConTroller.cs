@@ -24,7 +24,7 @@ public class GameConTroller : MonoBehaviour {
 	void Update () {
 		// After a crash any click or Space reloads scene 1, so the restart button is not required.
 		if (Kiemtra) {
-			if (Input.GetMouseButton (0) || Input.GetKey (KeyCode.Space)) {
+			if (Input.GetMouseButtonDown (0) || Input.GetKeyDown (KeyCode.Space)) {
 				Start1 ();
 			}
 		} else {

@@ -15,9 +15,7 @@ public class TuongTacChim : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		// GetMouseButton holds true every frame, so holding adds force and restarts the sound each
-		// frame.
-		if (Input.GetMouseButton (0)||Input.GetKey(KeyCode.Space)){
+		if (Input.GetMouseButtonDown (0)||Input.GetKeyDown(KeyCode.Space)){
 			audiosourse.Play ();
 			obj.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,LucNhay));
 		}

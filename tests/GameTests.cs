@@ -49,6 +49,7 @@ public class GameTests {
 	[Fact]
 	public void FlapPlaysFlyClipAndPushesBirdUp () {
 		Load (1);
+		Frame ();
 		var audio = Find ("Bird").GetComponent<AudioSource> ();
 		Frame (KeyCode.Mouse0);
 		Assert.True (audio.isPlaying);
@@ -110,6 +111,9 @@ public class GameTests {
 			StartRound ();
 			Collide ("Bird", "Arrow");
 			var bird = Find ("Bird");
+			Frame (KeyCode.Space); // held through the crash
+			Assert.Same (bird, Find ("Bird"));
+			Frame ();
 			if (key == 0) Click ("btnRestart");
 			Frame (key);
 			Assert.NotSame (bird, Find ("Bird"));

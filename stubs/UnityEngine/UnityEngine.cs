@@ -1,5 +1,4 @@
-// A plain stand-in of the Unity engine, which these machines lack: only what src/ calls, doing the plain work
-// it relies on; no rendering, physics or sound. example/ does the host's part.
+// A plain stand-in of the Unity engine: only what src/ calls; no rendering, physics or sound. example/ is the host.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,8 +58,10 @@ namespace UnityEngine {
 	}
 	public enum KeyCode { Space = 32, Mouse0 = 323 }
 	public static class Input {
-		public static KeyCode[] held = {}; // set by the host for each frame
+		public static KeyCode[] held = {}, was = {}; // set by the host for each frame
 		public static bool GetKey (KeyCode key) => held.Contains (key);
+		public static bool GetKeyDown (KeyCode key) => GetKey (key) && !was.Contains (key);
+		public static bool GetMouseButtonDown (int button) => GetKeyDown (KeyCode.Mouse0 + button);
 		public static bool GetMouseButton (int button) => GetKey (KeyCode.Mouse0 + button);
 	}
 	public class Collider2D : Component {}
