@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 public class GameConTroller : MonoBehaviour {
-	private bool Kiemtra;
+	private bool IsGameOver;
 	public GameObject Diem;
 	public GameObject Panel;
 	public Text txtPointEnd;
@@ -16,14 +16,14 @@ public class GameConTroller : MonoBehaviour {
 		index = 1;
 		// Frozen until the first click or Space; Endgame freezes it again.
 		Time.timeScale = 0;
-		Kiemtra = false;
+		IsGameOver = false;
 		Panel.SetActive (false);
 		IsStart = true;
 	}
 	// Update is called once per frame
 	void Update () {
 		// After a crash any click or Space reloads scene 1, so the restart button is not required.
-		if (Kiemtra) {
+		if (IsGameOver) {
 			if (Input.GetMouseButtonDown (0) || Input.GetKeyDown (KeyCode.Space)) {
 				Start1 ();
 			}
@@ -35,7 +35,7 @@ public class GameConTroller : MonoBehaviour {
 	}
 		public void Endgame(){
 			index = 1;
-			Kiemtra = true;
+			IsGameOver = true;
 			Time.timeScale = 0;
 			Debug.Log ("Kết thúc!");
 			Panel.SetActive (true);
