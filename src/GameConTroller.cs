@@ -25,7 +25,7 @@ public class GameConTroller : MonoBehaviour {
 		// After a crash any click or Space reloads scene 1, so the restart button is not required.
 		if (IsGameOver) {
 			if (Input.GetMouseButtonDown (0) || Input.GetKeyDown (KeyCode.Space)) {
-				Start1 ();
+				Reload ();
 			}
 		} else {
 			if (Input.GetMouseButton (0)|| Input.GetKey(KeyCode.Space)) {
@@ -47,9 +47,9 @@ public class GameConTroller : MonoBehaviour {
 		return Diem.GetComponent<Point> ().GetPoint ();
 	}
 	public void Restart(){
-		Start1 ();
+		Reload ();
 	}
-	void Start1(){
+	void Reload(){
 		SceneManager.LoadScene(1);
 	}
 	}
