@@ -2,12 +2,12 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class Point : MonoBehaviour {
-	private int Point1;
+	private int Points;
 	public Text txtPoint;
 	public GameObject  danBay;
 	// Use this for initialization
 	void Start () {
-		Point1 = 0;
+		Points = 0;
 	}
 	// Update is called once per frame
 	void Update () {}
@@ -17,11 +17,11 @@ public class Point : MonoBehaviour {
 		}
 	}
 	public void CheckPoint(){
-		Point1 ++;
-		txtPoint.text = ("Point: ") + Point1;
+		Points ++;
+		txtPoint.text = ("Point: ") + Points;
 		// Points 5, 10, 15 each add 0.5 to the shared arrow speed; the nonzero check never fails
 		// after the increment.
-		if((Point1 % 5 == 0)&& Point1 !=0){
+		if((Points % 5 == 0)&& Points !=0){
 			danBay.GetComponent<DanBay>().SetSpeed();
 		}
 	}
