@@ -6,17 +6,17 @@ public class TuongTacChim : MonoBehaviour {
 	public GameObject gamecontroller;
 	public AudioClip FlyClip;
 	public AudioClip GamOverClip;
-	private AudioSource audiosourse;
+	private AudioSource audioSource;
 	// Use this for initialization
 	void Start () {
 		 obj = this.gameObject;
-		audiosourse = obj.GetComponent<AudioSource> ();
-		audiosourse.clip = FlyClip;
+		audioSource = obj.GetComponent<AudioSource> ();
+		audioSource.clip = FlyClip;
 	}
 	// Update is called once per frame
 	void Update () {
 		if (Input.GetMouseButtonDown (0)||Input.GetKeyDown(KeyCode.Space)){
-			audiosourse.Play ();
+			audioSource.Play ();
 			obj.GetComponent<Rigidbody2D>().AddForce(new Vector2(0,LucNhay));
 		}
 	}
@@ -28,8 +28,8 @@ public class TuongTacChim : MonoBehaviour {
 		}
 	}
 	void EndGame(){
-		audiosourse.clip = GamOverClip;
-		audiosourse.Play ();
+		audioSource.clip = GamOverClip;
+		audioSource.Play ();
 		gamecontroller.GetComponent<GameConTroller> ().Endgame ();
 	}
 }
